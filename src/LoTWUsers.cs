@@ -1,16 +1,28 @@
+using System.Collections.Generic;
 using ZalleDor;
 #pragma warning disable CA1416 // Validate platform compatibility
 
 namespace ZalleDor
 {
     /// <summary>
-    /// Every call answers false here, so callers treat no station as a logbook-service member.
+    /// Whether a call is in lotw-user-activity.csv in the settings folder, read once on the
+    /// first call; where the file is missing every call answers false.
     /// </summary>
     public static class LoTWUsers
     {
+        static HashSet<string> users;
+
         public static bool CheckIfInList(string call)
         {
-            return false;
+            if (users == null)
+            {
+                users = new HashSet<string>();
+                string path = MainWorker.userPathSettings + @"\lotw-user-activity.csv";
+                if (ApplicationPath.FileExists(path))
+                    foreach (var item in FileFunctions.ReadAsciiFile(path, true))
+                        users.Add(StringFunctions.ParseCommaDelimitedData(item)[0]);
+            }
+            return users.Contains(call);
         }
     }
 }
