@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ZalleDor;
-#pragma warning disable CA1416 // Validate platform compatibility
 
 namespace ZalleDor
 {
