@@ -29,10 +29,10 @@ namespace ZalleDor
                         VariablesWatchListRecords newItem = new VariablesWatchListRecords();
                         // Each line must hold at least a call and a description; a shorter line
                         // throws, and the catch leaves only the records read so far.
-                        List<string> F = StringFunctions.ParseCommaDelimitedData(item);
+                        List<string> fields = StringFunctions.ParseCommaDelimitedData(item);
 
-                        newItem.Call = F[0];
-                        newItem.Description = F[1];
+                        newItem.Call = fields[0];
+                        newItem.Description = fields[1];
 
                         WatchListRecords.WatchlistRecords.Add(newItem);
                     }
